@@ -1,0 +1,95 @@
+using System;
+using System.ComponentModel;
+using System.Globalization;
+using Avalonia;
+using Avalonia.Controls;
+using Avalonia.Data.Converters;
+using Avalonia.Markup.Xaml.MarkupExtensions;
+using FluentAvalonia.UI.Controls;
+
+namespace Dock.Avalonia.Converters
+{
+    /// <summary>
+    /// Provides value converter for context menu.
+    /// </summary>
+    public class CanRemoveContextMenuConverter : IValueConverter
+    {
+        /// <summary>
+        /// Gets common instance.
+        /// </summary>
+        public static readonly CanRemoveContextMenuConverter Instance = new CanRemoveContextMenuConverter();
+
+        /// <inheritdoc/>
+        public object? Convert(object? value, Type targetType, object? parameter, CultureInfo culture)
+        {
+            // Any value other than a dynamic resource reference converts to null.
+            if (value is DynamicResourceExtension dynamicResource)
+            {
+                if (Application.Current?.FindResource(dynamicResource.ResourceKey) is FAMenuFlyout faMenu)
+                {
+                    // A menu with no entries is never returned, so the binding gets null.
+                    if (faMenu.Items.Count > 0)
+                    {
+                        // Visibility is checked on every opening, not once here, so entries hidden
+                        // or shown later still decide whether the menu may appear.
+                        faMenu.Opening += (s, e) =>
+                        {
+                            // Only cancellable opening arguments can be suppressed; other
+                            // arguments let the menu open.
+                            if (e is CancelEventArgs ce)
+                            {
+                                var canShow = false;
+                                // Each entry is cast to MenuFlyoutItem, so any other item type
+                                // throws InvalidCastException here.
+                                foreach (MenuFlyoutItem faMenuItem in faMenu.Items)
+                                {
+                                    // One visible entry is enough; for entries hidden, hidden,
+                                    // visible the result is true.
+                                    canShow |= faMenuItem.IsVisible;
+                                }
+
+                                if (!canShow)
+                                {
+                                    ce.Cancel = true;
+                                }
+                            }
+                        };
+
+                        faMenu.Opened += (s, e) =>
+                        {
+                        };
+
+                        // This second check closes the menu if it becomes open by a path that
+                        // skipped the cancellable Opening event.
+                        faMenu.PropertyChanged += (s, e) =>
+                        {
+                            if (e.Property.Name == nameof(faMenu.IsOpen))
+                            {
+                                var canShow = false;
+                                foreach (MenuFlyoutItem faMenuItem in faMenu.Items)
+                                {
+                                    canShow |= faMenuItem.IsVisible;
+                                }
+
+                                if (!canShow)
+                                {
+                                    faMenu.Hide();
+                                }
+                            }
+                        };
+
+                        return faMenu;
+                    }
+                }
+            }
+
+            return null;
+        }
+
+        /// <inheritdoc/>
+        public object? ConvertBack(object? value, Type targetType, object? parameter, CultureInfo culture)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}
