@@ -41,7 +41,7 @@ namespace Dock.Avalonia.Converters
                                 var canShow = false;
                                 // Each entry is cast to MenuFlyoutItem, so any other item type
                                 // throws InvalidCastException here.
-                                foreach (MenuFlyoutItem faMenuItem in faMenu.Items)
+                                foreach (FAMenuFlyoutItem faMenuItem in faMenu.Items)
                                 {
                                     // One visible entry is enough; for entries hidden, hidden,
                                     // visible the result is true.
@@ -66,7 +66,7 @@ namespace Dock.Avalonia.Converters
                             if (e.Property.Name == nameof(faMenu.IsOpen))
                             {
                                 var canShow = false;
-                                foreach (MenuFlyoutItem faMenuItem in faMenu.Items)
+                                foreach (FAMenuFlyoutItem faMenuItem in faMenu.Items)
                                 {
                                     canShow |= faMenuItem.IsVisible;
                                 }
