@@ -1,6 +1,7 @@
 using Avalonia;
 using Avalonia.Headless;
 using AvaloniaParts.Tests;
+using FluentAvalonia.Styling;
 
 [assembly: AvaloniaTestApplication(typeof(TestApp))]
 
@@ -8,6 +9,11 @@ namespace AvaloniaParts.Tests;
 
 public class TestApp : Application
 {
+    public override void Initialize()
+    {
+        Styles.Add(new FluentAvaloniaTheme());
+    }
+
     public static AppBuilder BuildAvaloniaApp() =>
         AppBuilder.Configure<TestApp>().UseHeadless(new AvaloniaHeadlessPlatformOptions());
 }

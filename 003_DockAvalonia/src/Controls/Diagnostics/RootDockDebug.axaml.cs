@@ -2,12 +2,28 @@ using System.ComponentModel;
 using Avalonia.Controls;
 using Avalonia.Controls.Templates;
 using Avalonia.Data;
+using Avalonia.Markup.Xaml;
 using Dock.Avalonia.Converters;
+using Dock.Model.Controls;
 
 namespace Dock.Avalonia.Controls.Diagnostics;
 
 public partial class RootDockDebug : UserControl, INotifyPropertyChanged
 {
+    public RootDockDebug()
+    {
+        InitializeComponent();
+        this.FindControl<ListBox>("Dockables")!.ItemTemplate = DebugTemplates.TitleTemplate;
+        // SplitterTemplate matches any item, so it is applied to splitters only.
+        this.FindControl<ContentControl>("Details")!.DataTemplates.Add(
+            new FuncDataTemplate<IGridDockSplitter>((splitter, _) => DebugTemplates.SplitterTemplate.Build(splitter)));
+    }
+
+    private void InitializeComponent()
+    {
+        AvaloniaXamlLoader.Load(this);
+    }
+
     /// <summary>
     /// Templates used by the debug view.
     /// </summary>
