@@ -35,15 +35,14 @@ namespace Dock.Avalonia.Controls
 
         /// <summary>
         /// Gives every non-splitter pane a RealSize along the panel's orientation so that the panes
-        /// add up to the constraint. Panes with a size keep it, unsized fixed panes get their
-        /// minimum, and unsized free panes split what is left. Splitter thickness is not subtracted
-        /// here.
+        /// add up to the constraint less the splitters' thickness. Panes with a size keep it,
+        /// unsized fixed panes get their minimum, and unsized free panes split what is left.
         /// </summary>
-        private void AssignRealSize(global::Avalonia.Controls.Controls children, Size constraint)
+        private void AssignRealSize(global::Avalonia.Controls.Controls children, Size constraint, double totalSplitterThickness)
         {
             double totalSize = 0;
             int numberOfElements = 0;
-            double constraintDimension = Orientation == Orientation.Horizontal ? constraint.Width : constraint.Height;
+            double constraintDimension = (Orientation == Orientation.Horizontal ? constraint.Width : constraint.Height) - totalSplitterThickness;
 
             foreach (Control elem in children)
             {
@@ -179,7 +178,7 @@ namespace Dock.Avalonia.Controls
             double totalSplitterThickness = GetTotalSplitterThickness(Children);
             // Sizes are assigned after the splitter total is read and before any child is
             // measured, because every pane's Measure depends on its RealSize.
-            AssignRealSize(Children, constraint);
+            AssignRealSize(Children, constraint, totalSplitterThickness);
 
             foreach (Control elem in Children)
             {
@@ -263,7 +262,7 @@ namespace Dock.Avalonia.Controls
             double totalSplitterThickness = GetTotalSplitterThickness(Children);
             int i = 0;
 
-            AssignRealSize(Children, arrangeSize);
+            AssignRealSize(Children, arrangeSize, totalSplitterThickness);
 
             foreach (Control elem in Children)
             {
