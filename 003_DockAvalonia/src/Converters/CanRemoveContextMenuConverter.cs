@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Globalization;
+using System.Linq;
 using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Data.Converters;
@@ -39,9 +40,9 @@ namespace Dock.Avalonia.Converters
                             if (e is CancelEventArgs ce)
                             {
                                 var canShow = false;
-                                // Each entry is cast to MenuFlyoutItem, so any other item type
-                                // throws InvalidCastException here.
-                                foreach (FAMenuFlyoutItem faMenuItem in faMenu.Items)
+                                // Only the menu's items decide; separators and other entries
+                                // are passed over.
+                                foreach (var faMenuItem in faMenu.Items.OfType<FAMenuFlyoutItem>())
                                 {
                                     // One visible entry is enough; for entries hidden, hidden,
                                     // visible the result is true.
@@ -66,7 +67,7 @@ namespace Dock.Avalonia.Converters
                             if (e.Property.Name == nameof(faMenu.IsOpen))
                             {
                                 var canShow = false;
-                                foreach (FAMenuFlyoutItem faMenuItem in faMenu.Items)
+                                foreach (var faMenuItem in faMenu.Items.OfType<FAMenuFlyoutItem>())
                                 {
                                     canShow |= faMenuItem.IsVisible;
                                 }
