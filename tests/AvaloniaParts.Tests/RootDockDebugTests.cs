@@ -3,6 +3,7 @@ using Avalonia.Controls;
 using Avalonia.Headless.XUnit;
 using Avalonia.Threading;
 using Avalonia.VisualTree;
+using AvaloniaParts.Sample;
 using Dock.Avalonia.Controls.Diagnostics;
 using Xunit;
 

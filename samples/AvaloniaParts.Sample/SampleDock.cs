@@ -2,12 +2,13 @@ using System.Collections.Generic;
 using Dock.Model.Controls;
 using Dock.Model.Core;
 
-namespace AvaloniaParts.Tests;
+namespace AvaloniaParts.Sample;
 
-// The library's caller implements the model contracts; these are the tests' own small classes.
+// The library's caller implements the model contracts; these are the sample's own small classes
+// (the tests use them too).
 public class RootDock : IRootDock
 {
-    public string? Title => null;
+    public string? Title { get; init; }
     public IList<IDockable>? VisibleDockables { get; init; }
 }
 
@@ -19,14 +20,14 @@ public class Document : IDocumentContent
 
 public class DocumentDock : IDocumentDock
 {
-    public string? Title => null;
+    public string? Title { get; init; }
     public IList<IDockable>? VisibleDockables => null;
     public object? DocumentTemplate { get; init; }
 }
 
 public class StackDock : IStackDock
 {
-    public string? Title => null;
+    public string? Title { get; init; }
     public IList<IDockable>? VisibleDockables => null;
     public Orientation Orientation { get; set; }
     public double Spacing { get; set; }
@@ -34,12 +35,12 @@ public class StackDock : IStackDock
 
 public class Tool : ITool
 {
-    public string? Title => null;
+    public string? Title { get; init; }
     public object? Content { get; init; }
 }
 
 public class GridDockSplitter : IGridDockSplitter
 {
-    public string? Title => null;
+    public string? Title { get; init; }
     public GridResizeDirection ResizeDirection { get; init; }
 }
