@@ -1,3 +1,4 @@
+using System.Linq;
 using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Headless;
@@ -39,6 +40,25 @@ public class RealSizeStackPanelTests
     }
 
     [AvaloniaFact]
+    public void Surplus_and_shortfall_are_spread_over_the_non_fixed_panes()
+    {
+        Border fixedPane = new(), first = new(), second = new();
+        RealSizeStackPanelSplitter.SetRealSize(fixedPane, 100);
+        RealSizeStackPanelSplitter.SetIsFixed(fixedPane, true);
+        RealSizeStackPanelSplitter.SetRealSize(first, 200);
+        RealSizeStackPanelSplitter.SetRealSize(second, 300);
+        var panel = new RealSizeStackPanel { Orientation = Orientation.Horizontal };
+        panel.Children.AddRange([fixedPane, new RealSizeStackPanelSplitter(), first, new RealSizeStackPanelSplitter(), second]);
+
+        Show(panel, 808);
+        Assert.Equal([100, 300, 400], new[] { fixedPane, first, second }.Select(p => p.Bounds.Width));
+
+        panel.Width = 608;
+        panel.UpdateLayout();
+        Assert.Equal([100, 200, 300], new[] { fixedPane, first, second }.Select(p => p.Bounds.Width));
+    }
+
+    [AvaloniaFact]
     public void Dragging_the_splitter_moves_size_to_the_target_and_stops_at_the_minimum()
     {
         Border target = new(), next = new();
@@ -60,5 +80,12 @@ public class RealSizeStackPanelTests
         panel.UpdateLayout();
         Assert.Equal(696, target.Bounds.Width);
         Assert.Equal(new Rect(700, 0, 100, 100), next.Bounds);
+
+        window.MouseDown(new Point(698, 50), MouseButton.Left);
+        window.MouseMove(new Point(0, 50));
+        window.MouseUp(new Point(0, 50), MouseButton.Left);
+        panel.UpdateLayout();
+        Assert.Equal(100, target.Bounds.Width);
+        Assert.Equal(new Rect(104, 0, 696, 100), next.Bounds);
     }
 }
