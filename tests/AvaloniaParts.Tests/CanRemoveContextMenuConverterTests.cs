@@ -1,6 +1,9 @@
+using System;
 using System.Globalization;
+using System.Reflection;
 using Avalonia;
 using Avalonia.Controls;
+using Avalonia.Controls.Primitives;
 using Avalonia.Headless.XUnit;
 using Avalonia.Markup.Xaml.MarkupExtensions;
 using Dock.Avalonia.Converters;
@@ -32,6 +35,21 @@ public class CanRemoveContextMenuConverterTests
         item.IsVisible = false;
         menu.ShowAt(target);
         Assert.False(menu.IsOpen);
+    }
+
+    [AvaloniaFact]
+    public void Converting_the_same_menu_again_adds_no_more_handlers()
+    {
+        var menu = new FAMenuFlyout();
+        menu.Items.Add(new FAMenuFlyoutItem { Text = "Close" });
+        Application.Current!.Resources["ConverterTestSharedMenu"] = menu;
+        var reference = new DynamicResourceExtension("ConverterTestSharedMenu");
+        var opening = typeof(PopupFlyoutBase).GetField(nameof(PopupFlyoutBase.Opening), BindingFlags.Instance | BindingFlags.NonPublic)!;
+
+        Convert(reference);
+        Convert(reference);
+
+        Assert.Single(((Delegate)opening.GetValue(menu)!).GetInvocationList());
     }
 
     [AvaloniaFact]

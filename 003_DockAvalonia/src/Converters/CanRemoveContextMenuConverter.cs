@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Globalization;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Data.Converters;
@@ -20,6 +21,8 @@ namespace Dock.Avalonia.Converters
         /// </summary>
         public static readonly CanRemoveContextMenuConverter Instance = new CanRemoveContextMenuConverter();
 
+        private static readonly ConditionalWeakTable<FAMenuFlyout, object> HookedMenus = new ConditionalWeakTable<FAMenuFlyout, object>();
+
         /// <inheritdoc/>
         public object? Convert(object? value, Type targetType, object? parameter, CultureInfo culture)
         {
@@ -31,6 +34,12 @@ namespace Dock.Avalonia.Converters
                     // A menu with no entries is never returned, so the binding gets null.
                     if (faMenu.Items.Count > 0)
                     {
+                        // The handlers below are added once per menu, however often the binding converts.
+                        if (!HookedMenus.TryAdd(faMenu, Instance))
+                        {
+                            return faMenu;
+                        }
+
                         // Visibility is checked on every opening, not once here, so entries hidden
                         // or shown later still decide whether the menu may appear.
                         faMenu.Opening += (s, e) =>
