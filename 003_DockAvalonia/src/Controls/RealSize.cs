@@ -369,10 +369,10 @@ namespace Dock.Avalonia.Controls
         /// all the panes and splitters below it.
         /// </summary>
         public static readonly AttachedProperty<double> MinimumRealWidthProperty =
-            AvaloniaProperty.RegisterAttached<RealSizeStackPanelSplitter, Control, double>("MinimumRealWidthProperty", 300, true);
+            AvaloniaProperty.RegisterAttached<RealSizeStackPanelSplitter, Control, double>("MinimumRealWidth", 300, true);
 
         public static readonly AttachedProperty<double> MinimumRealHeightProperty =
-            AvaloniaProperty.RegisterAttached<RealSizeStackPanelSplitter, Control, double>("MinimumRealHeightProperty", 80, true);
+            AvaloniaProperty.RegisterAttached<RealSizeStackPanelSplitter, Control, double>("MinimumRealHeight", 80, true);
 
         public static double GetMinimumRealWidth(AvaloniaObject control)
         {
