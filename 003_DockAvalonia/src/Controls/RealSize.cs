@@ -107,9 +107,9 @@ namespace Dock.Avalonia.Controls
                 foreach (Control elem in children.Where(c => !RealSizeStackPanelSplitter.IsSplitter(c) && 
                                                              RealSizeStackPanelSplitter.GetControlIsFixed(c) == false))
                 {
-                    double v = RealSizeStackPanelSplitter.GetControlRealSize(elem);
-                    v += remaining;
-                    RealSizeStackPanelSplitter.SetControlRealSize(elem, v);
+                    double real = RealSizeStackPanelSplitter.GetControlRealSize(elem);
+                    real += remaining;
+                    RealSizeStackPanelSplitter.SetControlRealSize(elem, real);
                 }
             }
             else if (totalSize > constraintDimension)
@@ -123,9 +123,9 @@ namespace Dock.Avalonia.Controls
                 foreach (Control elem in children.Where(c => !RealSizeStackPanelSplitter.IsSplitter(c) && 
                                                              RealSizeStackPanelSplitter.GetControlIsFixed(c) == false))
                 {
-                    double v = RealSizeStackPanelSplitter.GetControlRealSize(elem);
-                    v -= remaining;
-                    RealSizeStackPanelSplitter.SetControlRealSize(elem, v);
+                    double real = RealSizeStackPanelSplitter.GetControlRealSize(elem);
+                    real -= remaining;
+                    RealSizeStackPanelSplitter.SetControlRealSize(elem, real);
                 }
             }
         }
@@ -162,10 +162,10 @@ namespace Dock.Avalonia.Controls
         /// </summary>
         protected override Size MeasureOverride(Size constraint)
         {
-            bool IsHorizontal = Orientation == Orientation.Horizontal;
+            bool isHorizontal = Orientation == Orientation.Horizontal;
             // An infinite length along the stacking axis would make the even sharing of space
             // meaningless, so this case is rejected outright.
-            if (constraint == Size.Infinity || (IsHorizontal && double.IsInfinity(constraint.Width)) || (!IsHorizontal && double.IsInfinity(constraint.Height)))
+            if (constraint == Size.Infinity || (isHorizontal && double.IsInfinity(constraint.Width)) || (!isHorizontal && double.IsInfinity(constraint.Height)))
             {
                 throw new Exception("Dock StackPanel cannot be inside a control that offers infinite space.");
             }
@@ -280,7 +280,7 @@ namespace Dock.Avalonia.Controls
 
                 if (i < Children.Count)
                 {
-                    Size v = elem.DesiredSize;
+                    Size desired = elem.DesiredSize;
 
                     double real = RealSizeStackPanelSplitter.GetControlRealSize(elem);
 
@@ -289,8 +289,8 @@ namespace Dock.Avalonia.Controls
                         case Orientation.Horizontal:
                             if (RealSizeStackPanelSplitter.IsSplitter(elem))
                             {
-                                childsX += v.Width;
-                                rcChild = rcChild.WithWidth(v.Width);
+                                childsX += desired.Width;
+                                rcChild = rcChild.WithWidth(desired.Width);
                             }
                             else
                             {
@@ -302,8 +302,8 @@ namespace Dock.Avalonia.Controls
                         case Orientation.Vertical:
                             if (RealSizeStackPanelSplitter.IsSplitter(elem))
                             {
-                                childsY += v.Height;
-                                rcChild = rcChild.WithHeight(v.Height);
+                                childsY += desired.Height;
+                                rcChild = rcChild.WithHeight(desired.Height);
                             }
                             else
                             {
@@ -424,7 +424,7 @@ namespace Dock.Avalonia.Controls
         /// Writes onto the presenter's child and not onto the presenter, so the value sits on the
         /// same object that GetControlRealSize reads.
         /// </summary>
-        internal static void SetControlRealSize(Control control, double proportion)
+        internal static void SetControlRealSize(Control control, double realSize)
         {
             if (control is ContentPresenter presenter)
             {
@@ -435,14 +435,14 @@ namespace Dock.Avalonia.Controls
                 }
                 if (presenter.Child is not null)
                 {
-                    SetRealSize(presenter.Child, proportion);
+                    SetRealSize(presenter.Child, realSize);
                 }
             }
             else
             {
                 if (control is not null)
                 {
-                    SetRealSize(control, proportion);
+                    SetRealSize(control, realSize);
                 }
             }
         }
