@@ -14,7 +14,7 @@ namespace Dock.Avalonia.Internal
         {
             foreach (global::Avalonia.Markup.Xaml.Templates.DataTemplate template in new DockDataTemplates())
             {
-                yield return new FuncDataTemplate(template.DataType, (data, _) => (global::Avalonia.Controls.Control?)template.Build(data));
+                yield return new FuncDataTemplate(template.DataType, (data, _) => template.Build(data));
             }
         }
     }
