@@ -36,11 +36,11 @@ namespace Avalonia.MarkupExtension
         {
             // The name scope is the one for the file being parsed, so only elements named in that
             // file can be found here.
-            var nameService = serviceProvider.GetService(typeof(INameScope)) as INameScope;
-            if (nameService != null && Name != null)
+            var nameScope = serviceProvider.GetService(typeof(INameScope)) as INameScope;
+            if (nameScope != null && Name != null)
             {
                 // Find may return null when no element has this name in the scope.
-                return nameService.Find(Name);
+                return nameScope.Find(Name);
             }
 
             // Without a name scope or a Name, the property receives null rather than failing.
